@@ -1,0 +1,8 @@
+namespace GallaVio.DataTransferObjects
+{
+    public class AuthInfoDTO
+    {
+        public string UserId { get; set; }
+        public AuthTokensDTO Tokens { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace GallaVio.DataTransferObjects
+{
+    public class ContainerInitializationStatusDTO
+    {
+        public string InstanceUrl { get; set; }
+    }
+}

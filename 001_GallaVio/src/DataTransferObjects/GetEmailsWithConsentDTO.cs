@@ -1,0 +1,7 @@
+namespace GallaVio.DataTransferObjects
+{
+    public class GetEmailsWithConsentDTO
+    {
+        public string LicenseId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace GallaVio.DataTransferObjects
+{
+    public class GetPaymentInformationsDTO
+    {
+        public string LicenseId { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using GallaVio.DataTransferObjects.Enums;
+
+namespace GallaVio.DataTransferObjects
+{
+    public class LicencePackageVerificationResultDTO
+    {
+        public ELicencePackageStatus Result { get; set; }
+    }
+}

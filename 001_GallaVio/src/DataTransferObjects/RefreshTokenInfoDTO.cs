@@ -1,0 +1,9 @@
+namespace GallaVio.DataTransferObjects
+{
+    public class RefreshTokenInfoDTO
+    {
+        public string Value { get; set; }
+
+        public long ExpirationTime { get; set; }
+    }
+}

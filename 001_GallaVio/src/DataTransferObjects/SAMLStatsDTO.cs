@@ -1,0 +1,7 @@
+namespace GallaVio.DataTransferObjects
+{
+    public class SAMLStatsDTO
+    {
+        public int SAMLCount { get; set; }
+    }
+}

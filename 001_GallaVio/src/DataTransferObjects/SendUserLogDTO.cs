@@ -1,0 +1,7 @@
+namespace GallaVio.DataTransferObjects
+{
+    public class SendUserLogDTO
+    {
+        public string InfrastructureId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace GallaVio.DataTransferObjects
+{
+    public class SlackStatsDTO
+    {
+        public bool Enabled { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace GallaVio.DataTransferObjects
+{
+    public class UserLicenceIdDTO
+    {
+        public string UserId { get; set; }
+        public string LicenceId { get; set; }
+    }
+}
