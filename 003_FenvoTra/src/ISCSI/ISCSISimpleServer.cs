@@ -8,7 +8,6 @@ using ISCSI.Server;
 using EldalinUtilsVLib = FenvoTra.Utils.Value;
 
 using FenvoTra.Common;
-using FenvoTra.Logs;
 
 namespace FenvoTra.ISCSI {
     /// <summary>

@@ -5,7 +5,6 @@ using EldalinUtilsVLib = FenvoTra.Utils.Value;
 
 using FenvoTra.Common;
 using FenvoTra.IO.Tools;
-using FenvoTra.Logs;
 
 namespace FenvoTra.ISCSI {
 
