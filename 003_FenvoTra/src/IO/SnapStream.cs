@@ -299,14 +299,15 @@ namespace FenvoTra.IO
                 if (positionInBlock + count < _blockSize)
                 {
                     // Example: with 512-byte blocks, position 100 and count 50, the store gets 100
-                    // head bytes, 50 new bytes and 362 tail bytes from the source.
+                    // head bytes, 50 new bytes and 362 tail bytes from the source. In the last,
+                    // partial block the tail past the source's end stays zero.
                     BaseStream.Position = blockNumber * _blockSize + positionInBlock + count;
 
                     int size = _blockSize - positionInBlock - count;
 
                     byte[] buff = new byte[size];
 
-                    Guard.IsTrue(StreamTool.ReadBlock(BaseStream, buff, 0, size) == size);
+                    StreamTool.ReadBlock(BaseStream, buff, 0, size);
 
                     _writer.Write(buff, 0, size);
                 }
