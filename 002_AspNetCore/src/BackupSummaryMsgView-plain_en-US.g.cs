@@ -65,7 +65,7 @@ Write(DateTimeOffset.FromUnixTimeMilliseconds(Model.Plan.EndTime).DateTime.ToStr
             WriteLiteral(" UTC. The summary below presents detailed information\nconcerning the realization of the plan.\n\n");
 #nullable restore
 #line 16 "E:\Projekty\ELDALIN - Backup and Recovery Applications\Eldalin.ManagementService.Views\Mails\Views\BackupSummaryMsg\BackupSummaryMsgView-plain_en-US.cshtml"
-if (Model.Plan.Completed?.Length != 0 && Model.IsTaskTypeIncluded(ENotificationsTaskTypes.Finished_successfully))
+if (Model.Plan.Completed?.Length > 0 && Model.IsTaskTypeIncluded(ENotificationsTaskTypes.Finished_successfully))
 {
 
 #line default
@@ -117,7 +117,7 @@ Write(worker.Worker.Name);
             WriteLiteral("\n");
 #nullable restore
 #line 23 "E:\Projekty\ELDALIN - Backup and Recovery Applications\Eldalin.ManagementService.Views\Mails\Views\BackupSummaryMsg\BackupSummaryMsgView-plain_en-US.cshtml"
-if (Model.Plan.CompletedWithWarnings?.Length != 0 && Model.IsTaskTypeIncluded(ENotificationsTaskTypes.Finished_with_warnings))
+if (Model.Plan.CompletedWithWarnings?.Length > 0 && Model.IsTaskTypeIncluded(ENotificationsTaskTypes.Finished_with_warnings))
 {
 
 #line default
@@ -168,7 +168,7 @@ Write(worker.Worker.Name);
             WriteLiteral("\n");
 #nullable restore
 #line 30 "E:\Projekty\ELDALIN - Backup and Recovery Applications\Eldalin.ManagementService.Views\Mails\Views\BackupSummaryMsg\BackupSummaryMsgView-plain_en-US.cshtml"
-if (Model.Plan.Failed?.Length != 0 && Model.IsTaskTypeIncluded(ENotificationsTaskTypes.Finished_with_errors))
+if (Model.Plan.Failed?.Length > 0 && Model.IsTaskTypeIncluded(ENotificationsTaskTypes.Finished_with_errors))
 {
 
 #line default
@@ -219,7 +219,7 @@ Write(worker.Worker.Name);
             WriteLiteral("\n");
 #nullable restore
 #line 37 "E:\Projekty\ELDALIN - Backup and Recovery Applications\Eldalin.ManagementService.Views\Mails\Views\BackupSummaryMsg\BackupSummaryMsgView-plain_en-US.cshtml"
-if (Model.Plan.NotStarted?.Length != 0 && Model.IsTaskTypeIncluded(ENotificationsTaskTypes.Not_started))
+if (Model.Plan.NotStarted?.Length > 0 && Model.IsTaskTypeIncluded(ENotificationsTaskTypes.Not_started))
 {
 
 #line default
@@ -270,7 +270,7 @@ Write(worker.Worker.Name);
             WriteLiteral("\n");
 #nullable restore
 #line 44 "E:\Projekty\ELDALIN - Backup and Recovery Applications\Eldalin.ManagementService.Views\Mails\Views\BackupSummaryMsg\BackupSummaryMsgView-plain_en-US.cshtml"
-if (Model.Plan.Cancelled?.Length != 0 && Model.IsTaskTypeIncluded(ENotificationsTaskTypes.Canceled))
+if (Model.Plan.Cancelled?.Length > 0 && Model.IsTaskTypeIncluded(ENotificationsTaskTypes.Canceled))
 {
 
 #line default

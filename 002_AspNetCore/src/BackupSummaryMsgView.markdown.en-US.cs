@@ -17,21 +17,13 @@ namespace AspNetCore
     using Eldalin.Management.ManagementService.Slack.Messages.BackupSummary;
     using Eldalin.Core.Management.Module;
     using Eldalin.Core.Management.Module.ManagementModule;
-    using Eldalin.Core.Management.Module.ManagementModule.Users;
-    using Eldalin.Core.Management.Module.ManagementModule.Users.Permissions;
     using Eldalin.Core.Management.Module.ManagementModule.Plan;
     using Eldalin.Core.Management.Module.ManagementModule.Plan.Messages;
-    using Eldalin.Core.Management.Module.ManagementModule.Tasks;
-    using Eldalin.Core.Management.Module.ManagementModule.Historical;
-    using Eldalin.Core.Management.Module.ManagementModule.Clients;
-    using Eldalin.Core.Management.Module.ManagementModule.Licenses;
-    using DataProvider.ManagementService.DB;
     using Eldalin.Core.Mails.Slack;
     using Newtonsoft.Json;
 #line default
 #line hidden
 #line 10 "/Slack/Views/BackupSummaryMsg/BackupSummaryMsgView-markdown_en-US.cshtml"
-using Eldalin.Core.Mails.Slack.Messages.BackupSummary;
 
 #line default
 #line hidden
@@ -67,15 +59,15 @@ using Newtonsoft.Json;
     var jobDetailsUrl = @Model.ServerAddress + "/tasks?packageId=" + @Model.PackageId + "&ended=true";
 
     var showSuccess = @Model.Plan.Completed!=null 
-        && @Model.Plan.Completed.Length!=0 && @Model.IsTaskTypeIncluded(ENotificationsTaskTypes.SUCCESSFULLY);
+        && @Model.Plan.Completed.Length!=0 && @Model.IsTaskTypeIncluded(ENotificationsTaskTypes.Finished_successfully);
     var showFailed = @Model.Plan.Failed != null
-        && @Model.Plan.Failed.Length != 0 && @Model.IsTaskTypeIncluded(ENotificationsTaskTypes.FAILED);
+        && @Model.Plan.Failed.Length != 0 && @Model.IsTaskTypeIncluded(ENotificationsTaskTypes.Finished_with_errors);
     var showWarnings = @Model.Plan.CompletedWithWarnings != null
-        && @Model.Plan.CompletedWithWarnings.Length != 0 && @Model.IsTaskTypeIncluded(ENotificationsTaskTypes.FINISHED_WITH_WARNINGS);
+        && @Model.Plan.CompletedWithWarnings.Length != 0 && @Model.IsTaskTypeIncluded(ENotificationsTaskTypes.Finished_with_warnings);
     var showNotStarted = @Model.Plan.NotStarted != null
-        && @Model.Plan.NotStarted.Length != 0 && @Model.IsTaskTypeIncluded(ENotificationsTaskTypes.DIDNT_START);
+        && @Model.Plan.NotStarted.Length != 0 && @Model.IsTaskTypeIncluded(ENotificationsTaskTypes.Not_started);
     var showCancelled = @Model.Plan.Cancelled != null
-        && @Model.Plan.Cancelled.Length != 0 && @Model.IsTaskTypeIncluded(ENotificationsTaskTypes.CANCELLED);
+        && @Model.Plan.Cancelled.Length != 0 && @Model.IsTaskTypeIncluded(ENotificationsTaskTypes.Canceled);
 
 #line default
 #line hidden

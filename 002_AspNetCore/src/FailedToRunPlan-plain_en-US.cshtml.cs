@@ -10,12 +10,11 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
 
     #line 1 "/Mails/Views/FailedToRunPlan/FailedToRunPlan-plain_en-US.cshtml"
-    using ManagementService.Core;
     
     #line default
     #line hidden
     #line 2 "/Mails/Views/FailedToRunPlan/FailedToRunPlan-plain_en-US.cshtml"
-    using ManagementService.Models;
+    using GallaVio.Shared;
     
     #line default
     #line hidden
@@ -54,27 +53,22 @@ namespace AspNetCore
     #line default
     #line hidden
 #line 7 "/Mails/_ViewImports.cshtml"
-    using ManagementService.Tools;
     
     #line default
     #line hidden
 #line 8 "/Mails/_ViewImports.cshtml"
-    using Eldalin.Management.ManagementService.Core;
     
     #line default
     #line hidden
 #line 9 "/Mails/_ViewImports.cshtml"
-    using Eldalin.Core.Module.ConfigurationModule.Service;
     
     #line default
     #line hidden
 #line 10 "/Mails/_ViewImports.cshtml"
-    using Eldalin.Management.ManagementService.Models.Views;
     
     #line default
     #line hidden
 #line 11 "/Mails/_ViewImports.cshtml"
-    using Eldalin.Management.ManagementService.Mails.Extentions;
     
     #line default
     #line hidden
@@ -98,7 +92,8 @@ namespace AspNetCore
         /// </summary>
         public override async Task ExecuteAsync()
         {
-            WriteLiteral("{\nLayout = Model.PlainTextLayoutPath;\n}\n\nHi ");
+            Layout = Model.PlainTextLayoutPath;
+            WriteLiteral("\nHi ");
 #line 11 "/Mails/Views/FailedToRunPlan/FailedToRunPlan-plain_en-US.cshtml"
 // Write HTML-encodes the value. A name containing "&" or "<" reaches the mail as an entity, not as
 // the raw character.
@@ -128,7 +123,7 @@ Write(Model.Plan.Name);
 #line default
 #line hidden
 #line 16 "/Mails/Views/FailedToRunPlan/FailedToRunPlan-plain_en-US.cshtml"
- if (Model.Plan.BackupType == EBackupType.Disks)
+ if (Model.Plan.BackupType == EBackupType.HDD)
 {
 
 #line default
@@ -140,7 +135,7 @@ Write(Model.Plan.Name);
 #line default
 #line hidden
 #line 19 "/Mails/Views/FailedToRunPlan/FailedToRunPlan-plain_en-US.cshtml"
- if (Model.Plan.BackupType == EBackupType.Exchange)
+ if (Model.Plan.BackupType == EBackupType.Microsoft365)
 {
 
 #line default
@@ -152,7 +147,7 @@ Write(Model.Plan.Name);
 #line default
 #line hidden
 #line 22 "/Mails/Views/FailedToRunPlan/FailedToRunPlan-plain_en-US.cshtml"
- if (Model.Plan.BackupType == EBackupType.VmWare)
+ if (Model.Plan.BackupType == EBackupType.VMware)
 {
 
 #line default

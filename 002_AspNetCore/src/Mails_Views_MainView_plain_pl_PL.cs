@@ -8,26 +8,6 @@ namespace AspNetCore
     using Microsoft.AspNetCore.Mvc.Rendering;
     using Microsoft.AspNetCore.Mvc.ViewFeatures;
     using Microsoft.AspNetCore.Razor.Runtime.TagHelpers;
-    using ManagementService;
-    using ManagementService.Models;
-    using ManagementService.Data;
-    using ManagementService.Managers.Account;
-    using ManagementService.Managers.Navigation;
-    using ManagementService.Managers.Cookies;
-    using ManagementService.Managers.Payments.CreditCards;
-    using ManagementService.Managers.Payments.EdenCreator;
-    using ManagementService.Managers.Payments;
-    using ManagementService.Managers.Authentication;
-    using ManagementService.CRM;
-    using ManagementService.CRM.AWS_LM.Api;
-    using ManagementService.CRM.AWS_LM.Api.Types;
-    using ManagementService.CRM.AWS_LM.Api.Exceptions;
-    using Eldalin.Core.API.Types;
-    using Eldalin.Core.API.Types.Item;
-    using Eldalin.Core.API.Types.Member;
-    using Eldalin.Core.API.Types.Management;
-    using Eldalin.Core.GUI.Exception;
-    using Eldalin.Core.Helpers;
     #line 1 "/Mails/Views/MainView-plain_pl-PL.cshtml"
     using Eldalin.Core.Cloud.Mails.Messages;
     

@@ -14,12 +14,10 @@ namespace AspNetCore
     #line default
     #line hidden
     #line 5 "/Mails/Views/VerificationSummaryMsg/VerificationSummaryMsgView-plain_pl-PL.cshtml"
-    using Eldalin.Core.Management.Module.ManagementModule.Plan.Monitoring;
     
     #line default
     #line hidden
     #line 6 "/Mails/Views/VerificationSummaryMsg/VerificationSummaryMsgView-plain_pl-PL.cshtml"
-    using Eldalin.Core.Timesheet.AbstractClasses;
     
     #line default
     #line hidden
