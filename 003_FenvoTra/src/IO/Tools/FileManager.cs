@@ -147,10 +147,10 @@ namespace FenvoTra.IO.Tools
             Stream file = File.Open(path, mode, access, FileShare.Read);
 
             //create concat stream: original file + raw file from image
-            ConcatStream concated = new ConcatStream(Ownership.Dispose,
+            ConcatStream concated = new ConcatStream(Ownership.Dispose, new SparseStream[] {
                                                         new SubStream(file, Ownership.Dispose, Value.Zero, Value.Zero), // only for header
                                                         SparseStream.FromStream(FileManager.GetRawStream(file), Ownership.Dispose)
-                                                    );
+                                                    });
 
             // The ConcatStream owns both parts. The zero-length first part owns the file, so
             // disposing the result closes the file.
@@ -207,8 +207,8 @@ namespace FenvoTra.IO.Tools
 
             Stream stream;
 
-            // A substream is created only when the region ends before the content does.
-            if (offsetLength < contentSize)
+            // A substream is created only when the region does not cover the whole content.
+            if (offset > ZERO || offsetLength < contentSize)
             {
                 stream = new DiscUtils.Streams.SubStream(content, offset, length);
             }

@@ -1,12 +1,9 @@
 using DiscUtils;
 using DiscUtils.Streams;
-using DiskAccessLibrary.FileSystems.ExFAT;
-using DiskAccessLibrary.FileSystems.NTFS;
 using System;
 using System.IO;
 using System.Linq;
 using FenvoTra.IO.Tools;
-using FenvoTra.Raw.VhdTool;
 using FenvoTra.Utils;
 
 namespace FenvoTra.Raw.Tools
@@ -79,8 +76,10 @@ namespace FenvoTra.Raw.Tools
                 {
                     // On failure the file takes back its RAW name, but only if it was renamed
                     // above. When the paths were equal, no rename happened and none is undone.
+                    // The failure then reaches the caller.
                     if (vhdWasThere)
                         FileManager.MovePath(vhdPath, rawPath); //reset image path failed operation
+                    throw;
                 }
             }
             else
@@ -160,9 +159,10 @@ namespace FenvoTra.Raw.Tools
                 catch
                 {
                     // On failure the file takes back its VHD name, but only if it was renamed
-                    // above.
+                    // above. The failure then reaches the caller.
                     if (rawWasThere)
                         FileManager.MovePath(rawPath, vhdPath); //reset image path failed operation
+                    throw;
                 }
             }
             else
@@ -251,9 +251,10 @@ namespace FenvoTra.Raw.Tools
                 catch
                 {
                     // On failure the file takes back its RAW name, but only if it was renamed
-                    // above.
+                    // above. The failure then reaches the caller.
                     if (vhdxWasThere)
                         FenvoTra.IO.Tools.FileManager.MovePath(vhdxPath, rawPath); //reset image path failed operation
+                    throw;
                 }
             }
             else
