@@ -47,7 +47,7 @@ namespace AspNetCore
         /// </summary>
         /// <exception cref="ViewNotFoundException">No view is registered at the path.</exception>
         /// <exception cref="IOException">The model file cannot be read.</exception>
-        /// <exception cref="JsonException">The model file is not JSON of the model type.</exception>
+        /// <exception cref="JsonException">The model file is not JSON of the model type, or is empty or null.</exception>
         public async Task<string> RenderAsync(string viewPath, string modelFile)
         {
             var result = services.GetRequiredService<IRazorViewEngine>().GetView(null, viewPath, true);
@@ -58,7 +58,8 @@ namespace AspNetCore
             var view = (RazorView)result.View;
             var modelType = GetModelType(view.RazorPage.GetType());
             var json = File.ReadAllText(modelFile);
-            var model = modelType == typeof(object) ? JsonConvert.DeserializeObject<ExpandoObject>(json) : JsonConvert.DeserializeObject(json, modelType);
+            var model = (modelType == typeof(object) ? JsonConvert.DeserializeObject<ExpandoObject>(json) : JsonConvert.DeserializeObject(json, modelType))
+                ?? throw new JsonSerializationException("The file holds no model.");
 
             var httpContext = new DefaultHttpContext { RequestServices = services };
             var actionContext = new ActionContext(httpContext, new RouteData(), new ActionDescriptor());

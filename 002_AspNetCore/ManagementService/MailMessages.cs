@@ -63,7 +63,7 @@ namespace Eldalin.Management.ManagementService.Mails.Messages.VerificationSummar
         /// <summary>
         /// Files attached to the mail; the first one is the machine's screenshot.
         /// </summary>
-        public List<MailAttachment> Attachments { get; set; }
+        public List<MailAttachment> Attachments { get; set; } = new List<MailAttachment>();
 
         /// <summary>
         /// How the verified machine was restored: under a new name as a new machine, or under its

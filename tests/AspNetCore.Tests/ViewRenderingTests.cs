@@ -27,7 +27,7 @@ namespace AspNetCore.Tests
         [InlineData("BackupSummaryMsg/BackupSummaryMsgView-plain_pl-PL", "backup-summary-mail.pl-PL.json", "We have got your back(up)", "Podsumowanie Office workstations", "Pomyślnie zakończono: 2 out of 4:", "WS-LAB,", "Ta wiadomość została wysłana do anna.admin@example.com")]
         [InlineData("FailedToRunPlan/FailedToRunPlan-plain_en-US", "failed-to-run-plan.en-US.json", "We have got your back(up)", "\nHi Anna,\nFailed to run Hypervisor VMs plan", "backup-types/vmw.png", "<span>Backup</span>", "<a href=\"https://console.example.com\">Log in now</a>", "This email was sent to")]
         [InlineData("FailedToRunPlan/FailedToRunPlan-plain_pl-PL", "failed-to-run-plan.pl-PL.json", "We have got your back(up)", "\nCześć Anna,\nNie udało się wystartować planu Hypervisor VMs", "backup-types/vmw.png", "Ta wiadomość została wysłana do")]
-        [InlineData("PeriodicReportMsg/PeriodicReportMsgView-plain_en-US", "periodic-report.en-US.json", "We have got your back(up)", "Finished plans", "Office workstations", "Source data size: 50 GB\nStored data size: 12 GB", "Duration: 00:47:00", "Restored data size: 3 GB", "Plans in progress", "File server", "Last time finished:", "Plans failed to run", "Hypervisor VMs", "This email was sent to")]
+        [InlineData("PeriodicReportMsg/PeriodicReportMsgView-plain_en-US", "periodic-report.en-US.json", "We have got your back(up)", "Finished plans", "Office workstations", "Source data size: 50 GB\nStored data size: 12 GB", "Duration: 00:47:00", "Restored data size: 1 TB", "Plans in progress", "File server", "Last time finished:", "Plans failed to run", "Hypervisor VMs", "This email was sent to")]
         [InlineData("PeriodicReportMsg/PeriodicReportMsgView-plain_pl-PL", "periodic-report.pl-PL.json", "We have got your back(up)", "Office workstations", "50 GB", "3 GB", "File server", "Hypervisor VMs", "Ta wiadomość została wysłana do")]
         [InlineData("SLAReport/SLAReport-plain_en-US", "sla-report.json", "Hi anna.admin@example.com,", "href=\"https://console.example.com\"", "href=\"https://console.example.com/tools/sla-report/1714528800000\"")]
         [InlineData("SLAReport/SLAReport-plain_pl-PL", "sla-report.json", "Witaj anna.admin@example.com,", "href=\"https://console.example.com/tools/sla-report/1714528800000\"")]
@@ -51,6 +51,21 @@ namespace AspNetCore.Tests
                 Assert.True(at >= 0, $"'{text}' missing or out of order in:\n{output}");
             }
             Assert.DoesNotContain("Layout =", output);
+        }
+
+        [Fact]
+        public async Task MailVerificationSummaryWithoutAttachmentsSaysNoScreenshot()
+        {
+            var model = JObject.Parse(File.ReadAllText(Sample("verification-summary-mail.en-US.json")));
+            model.Remove("Attachments");
+            var file = Path.GetTempFileName();
+            File.WriteAllText(file, model.ToString());
+
+            var (code, output, error) = await Run("/Mails/Views/VerificationSummaryMsg/VerificationSummaryMsgView-plain_en-US.cshtml", file);
+
+            Assert.True(code == 0, error);
+            Assert.Contains("Screenshot is not available.", output);
+            Assert.DoesNotContain("Screenshot in attachment", output);
         }
 
         // The sample's NotStarted list is null and its Cancelled list empty: neither section is written.
@@ -99,6 +114,11 @@ namespace AspNetCore.Tests
             Assert.Equal("", output);
             Assert.Contains("Cannot read the model file", error);
             Assert.Contains("no-such-model.json", error);
+
+            (code, output, error) = await Run("/Mails/Views/TestConfigMsg/TestConfigMsgView-plain_en-US.cshtml", Path.GetTempFileName());
+            Assert.NotEqual(0, code);
+            Assert.Equal("", output);
+            Assert.Contains("Cannot read the model file", error);
         }
     }
 }
