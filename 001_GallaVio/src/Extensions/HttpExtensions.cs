@@ -90,9 +90,9 @@ namespace GallaVio.Extensions
 
             string calculatedChecksum = await CalculateRequestChecksum(request, key);
 
-            // Plain string comparison; both values are Base64 of the same hash length, so any
-            // difference in key, path or body fails here.
-            if (calculatedChecksum != checksum)
+            // Fixed-time comparison, so the time a rejection takes tells nothing of how much of the
+            // checksum matched; any difference in key, path or body fails here.
+            if (!CryptographicOperations.FixedTimeEquals(Encoding.UTF8.GetBytes(calculatedChecksum), Encoding.UTF8.GetBytes(checksum)))
             {
                 throw new Exception($"Checksums are not the same! Provided checksum: {checksum}");
             }
