@@ -73,7 +73,8 @@ using Newtonsoft.Json;
 #line hidden
             WriteLiteral("[\n{\n    \"type\": \"section\",\n    \"text\": {\n    \"type\": \"mrkdwn\",\n    \"text\": \"Hi, the ");
 #line 25 "/Slack/Views/BackupSummaryMsg/BackupSummaryMsgView-markdown_en-US.cshtml"
-           Write(Html.Raw(@Model.Plan.Name));
+           // The name is JSON-escaped, so a quote or backslash in it stays inside the text string.
+           Write(Html.Raw(System.Web.HttpUtility.JavaScriptStringEncode(@Model.Plan.Name)));
 
 #line default
 #line hidden

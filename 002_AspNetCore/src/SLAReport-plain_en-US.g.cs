@@ -42,7 +42,11 @@ WriteAttributeValue("", 141, Model.CloudInstanceUrl, 141, 23, false);
 
 #line default
 #line hidden
-            WriteLiteral("to the Eldalin ONE\\GitProtect management console and find the report on the dashboard.\nYou can also get it now:\n<a");
+            WriteLiteral("to the Eldalin ONE\\GitProtect management console and find the report on the dashboard.\n");
+    // The download link needs the console address too; without it the sentence is left out.
+    if (!string.IsNullOrEmpty(Model.CloudInstanceUrl))
+    {
+            WriteLiteral("You can also get it now:\n<a");
             BeginWriteAttribute("href", "\n    href=\"", 348, "\"", 436, 2);
             WriteAttributeValue("", 359, "https://", 359, 8, true);
 #line 10 "/Mails/Views/SLAReport/SLAReport-plain_en-US.cshtml"
@@ -51,7 +55,9 @@ WriteAttributeValue("", 367, Model.CloudInstanceUrl+"/tools/sla-report/"+Model.C
 #line default
 #line hidden
             EndWriteAttribute();
-            WriteLiteral(" style=\"display:inline-block;background:#F1211A;color:#ffffff;font-family:Roboto, Ubuntu, Lato, Halvetica, Arial, sans-serif;font-size:14px;font-weight:500;line-height:120%;margin:0;text-decoration:none;text-transform:none;padding:10px 25px;mso-padding-alt:0px;border-radius:3px;\" target=\"_blank\"\n>\n    Get the report\n</a>\nWant to know more about reports? Check our <a href=\"https://helpcenter.eldalin.com/\" style=\"color:#1076B0;\">Knowledge Base</a>!");
+            WriteLiteral(" style=\"display:inline-block;background:#F1211A;color:#ffffff;font-family:Roboto, Ubuntu, Lato, Halvetica, Arial, sans-serif;font-size:14px;font-weight:500;line-height:120%;margin:0;text-decoration:none;text-transform:none;padding:10px 25px;mso-padding-alt:0px;border-radius:3px;\" target=\"_blank\"\n>\n    Get the report\n</a>\n");
+    }
+            WriteLiteral("Want to know more about reports? Check our <a href=\"https://helpcenter.eldalin.com/\" style=\"color:#1076B0;\">Knowledge Base</a>!");
         }
         #pragma warning restore 1998
         [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]

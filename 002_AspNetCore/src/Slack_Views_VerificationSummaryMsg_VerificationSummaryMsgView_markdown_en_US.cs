@@ -57,7 +57,8 @@ namespace AspNetCore
             WriteLiteral("[\n\t{\n\t\t\"type\": \"section\",\n\t\t\"text\": \n\t\t{\n\t\t\t\"type\": \"mrkdwn\",\n\t\t\t\"text\": \"Verification plan *");
 #nullable restore
 #line (15,16)-(15,36) "C:\Users\builder\Documents\dev\management-service\ManagementService\Slack\Views\VerificationSummaryMsg\VerificationSummaryMsgView-markdown_en-US.cshtml"
-Write(Model.Plan.Name);
+// The name is JSON-escaped, so a quote or backslash in it stays inside the text string.
+Write(Html.Raw(System.Web.HttpUtility.JavaScriptStringEncode(Model.Plan.Name)));
 
 #line default
 #line hidden

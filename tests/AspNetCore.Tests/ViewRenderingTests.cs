@@ -27,8 +27,8 @@ namespace AspNetCore.Tests
         [InlineData("BackupSummaryMsg/BackupSummaryMsgView-plain_pl-PL", "backup-summary-mail.pl-PL.json", "We have got your back(up)", "Podsumowanie Office workstations", "Pomyślnie zakończono: 2 out of 4:", "WS-LAB,", "Ta wiadomość została wysłana do anna.admin@example.com")]
         [InlineData("FailedToRunPlan/FailedToRunPlan-plain_en-US", "failed-to-run-plan.en-US.json", "We have got your back(up)", "\nHi Anna,\nFailed to run Hypervisor VMs plan", "backup-types/vmw.png", "<span>Backup</span>", "<a href=\"https://console.example.com\">Log in now</a>", "This email was sent to")]
         [InlineData("FailedToRunPlan/FailedToRunPlan-plain_pl-PL", "failed-to-run-plan.pl-PL.json", "We have got your back(up)", "\nCześć Anna,\nNie udało się wystartować planu Hypervisor VMs", "backup-types/vmw.png", "Ta wiadomość została wysłana do")]
-        [InlineData("PeriodicReportMsg/PeriodicReportMsgView-plain_en-US", "periodic-report.en-US.json", "We have got your back(up)", "Finished plans", "Office workstations", "Source data size: 50 GB\nStored data size: 12 GB", "Duration: 00:47:00", "Restored data size: 1 TB", "Plans in progress", "File server", "Last time finished:", "Plans failed to run", "Hypervisor VMs", "This email was sent to")]
-        [InlineData("PeriodicReportMsg/PeriodicReportMsgView-plain_pl-PL", "periodic-report.pl-PL.json", "We have got your back(up)", "Office workstations", "50 GB", "3 GB", "File server", "Hypervisor VMs", "Ta wiadomość została wysłana do")]
+        [InlineData("PeriodicReportMsg/PeriodicReportMsgView-plain_en-US", "periodic-report.en-US.json", "We have got your back(up)", "Finished plans", "Office workstations", "Source data size: 50 GB\nStored data size: 12 GB", "Duration: 00:47:00", "Restored data size: 1 TB", "Plans in progress", "File server", "Last time finished:", "Status: 0 of 1 completed", "Plans failed to run", "Hypervisor VMs", "This email was sent to")]
+        [InlineData("PeriodicReportMsg/PeriodicReportMsgView-plain_pl-PL", "periodic-report.pl-PL.json", "We have got your back(up)", "Office workstations", "50 GB", "3 GB", "File server", "Status: 0 z 1 zakończono", "Hypervisor VMs", "Ta wiadomość została wysłana do")]
         [InlineData("SLAReport/SLAReport-plain_en-US", "sla-report.json", "Hi anna.admin@example.com,", "href=\"https://console.example.com\"", "href=\"https://console.example.com/tools/sla-report/1714528800000\"")]
         [InlineData("SLAReport/SLAReport-plain_pl-PL", "sla-report.json", "Witaj anna.admin@example.com,", "href=\"https://console.example.com/tools/sla-report/1714528800000\"")]
         [InlineData("StorageCapacityReachedMsg/StorageCapacityReached-plain_en-US", "storage-capacity-reached.json", "Hi anna.admin@example.com,", "Office NAS\nUsed space:\n2 TB / 2 TB")]
@@ -99,6 +99,36 @@ namespace AspNetCore.Tests
                 Assert.Contains(blockTexts, t => t.Contains(text));
             }
             Assert.Equal(url, (string)blocks.SelectToken("$[?(@.type == 'actions')].elements[0].url"));
+        }
+
+        [Theory]
+        [InlineData("BackupSummaryMsg/BackupSummaryMsgView-markdown_en-US", "backup-summary-slack.json")]
+        [InlineData("VerificationSummaryMsg/VerificationSummaryMsgView-markdown_en-US", "verification-summary-slack.json")]
+        [InlineData("VerificationSummaryMsg/VerificationSummaryMsgView-markdown_pl-PL", "verification-summary-slack.json")]
+        public async Task SlackPlanNameWithQuoteAndBackslashStaysInItsText(string view, string sample)
+        {
+            var model = JObject.Parse(File.ReadAllText(Sample(sample)));
+            model["Plan"]["Name"] = "Office \"A\" C:\\data";
+            var file = Path.GetTempFileName();
+            File.WriteAllText(file, model.ToString());
+
+            var (code, output, error) = await Run($"/Slack/Views/{view}.cshtml", file);
+
+            Assert.True(code == 0, error);
+            Assert.Contains("Office \"A\" C:\\data", (string)JArray.Parse(output)[0]["text"]["text"]);
+        }
+
+        [Fact]
+        public async Task SlaReportWithoutConsoleAddressHasNoReportLink()
+        {
+            var file = Path.GetTempFileName();
+            File.WriteAllText(file, "{ \"Receiver\": { \"Address\": \"anna.admin@example.com\" }, \"CloudInstanceUrl\": \"\", \"CreationDate\": 1714528800000 }");
+
+            var (code, output, error) = await Run("/Mails/Views/SLAReport/SLAReport-plain_en-US.cshtml", file);
+
+            Assert.True(code == 0, error);
+            Assert.DoesNotContain("href=\"https://", output.Replace("https://helpcenter", ""));
+            Assert.Contains("Want to know more about reports?", output);
         }
 
         [Fact]
