@@ -121,6 +121,8 @@ namespace FenvoTra.Tests
             Assert.False(File.Exists(raw));
             FileManager.MovePath(Path.Combine(dir, "disk.vhdx"), raw);
             Assert.Equal(data, File.ReadAllBytes(raw));
+
+            Assert.Equal(Path.Combine("images", "disk.vhd"), FileManager.GetPathWithExtension(Path.Combine("images", "disk.raw"), "vhd"));
         }
     }
 }

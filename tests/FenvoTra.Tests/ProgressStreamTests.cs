@@ -41,6 +41,8 @@ namespace FenvoTra.Tests
                 stream.Read(new byte[300], 0, 300);
                 stream.Write(new byte[100], 0, 100);
                 Assert.Equal(new long[] { 100, 25 }, new long[] { listener.Transferred, listener.Percent });
+                stream.Write(new byte[400], 0, 400);
+                Assert.Equal(new long[] { 500, 100 }, new long[] { listener.Transferred, listener.Percent });
             }
         }
 

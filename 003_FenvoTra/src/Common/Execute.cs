@@ -255,6 +255,7 @@ namespace FenvoTra.Common
             // Waits for the worker to end so result and exception are no longer written after this
             // point.
             thread.Join();
+            completeEvent.Dispose();
             if (isTimeout)
             {
                 // A timeout is reported as a plain Exception with message WAIT_TIMEOUT, taking

@@ -93,9 +93,8 @@ namespace FenvoTra.IO
         /// </summary>
         public override Boolean CanRead
         {
-            // Reported as true whatever the inner stream supports. The actual call still goes to
-            // the inner stream.
-            get { return true; }
+            // Asks the inner stream, as CanSeek does.
+            get { return _stream.CanRead; }
         }
 
         /// <summary>

@@ -182,10 +182,11 @@ namespace FenvoTra.ISCSI {
         }
 
         /// <summary>
-        /// Clear all streams
+        /// Clear all streams. The server must be stopped first, since its targets serve these disks
         /// </summary>
         public void ClearDisksStreams() {
             lock (_lock) {
+                Guard.IsTrue(_server == null);
                 clearDisksStreams();
             }
         }

@@ -19,7 +19,7 @@ namespace FenvoTra.IO.Listener
         private long transferred;
 
         /// <summary>
-        /// Kept in 0 - 100 by the division in Transferred.
+        /// Kept in 0 - 100 by Transferred, whatever the size.
         /// </summary>
         private byte percent;
 
@@ -78,8 +78,9 @@ namespace FenvoTra.IO.Listener
 
                 transferred = value;
 
-                // Example: 250 of 1000 bytes gives 25.
-                percent = (byte)(((float)transferred / (float)size) * 100);
+                // Example: 250 of 1000 bytes gives 25. An empty transfer reports 100 as in Size, and
+                // a count past Size or a negative Size stays within 0 - 100.
+                percent = (byte)(size == Value.Zero ? 100 : System.Math.Max(0, System.Math.Min(100, ((float)transferred / (float)size) * 100)));
 
                 Updated(transferred, size, percent);
             }

@@ -257,11 +257,11 @@ namespace FenvoTra.IO.Tools
         #region Path and extension proccess
 
         /// <summary>
-        /// Return absolute path or file name with changed extension ( if path is relative only needed )
+        /// Return absolute or relative path, in the same folder, with changed extension
         /// </summary>
         /// <param name="path">File path ( absolute or relative )</param>
         /// <param name="ext">File path extension</param>
-        /// <returns>Absolute path with changed extension</returns>
+        /// <returns>Path with changed extension</returns>
         public static String GetPathWithExtension(string path, string ext)
         {
             if (String.IsNullOrEmpty(path))
@@ -279,7 +279,7 @@ namespace FenvoTra.IO.Tools
                 ext = "." + ext;
             }
 
-            // The value is true for rooted paths. Only rooted paths keep their folder.
+            // The value is true for rooted paths.
             bool isRelative = Path.IsPathRooted(path);
             String newpath;
             String name = Path.GetFileNameWithoutExtension(path);
@@ -293,9 +293,9 @@ namespace FenvoTra.IO.Tools
             }
             else
             {
-                // An unrooted path returns only the file name. Example: "x\b.raw" with "vhd" gives
-                // "b.vhd".
-                newpath = name + ext;
+                // An unrooted path keeps its relative folder. Example: "x\b.raw" with "vhd" gives
+                // "x\b.vhd", and "b.raw" gives "b.vhd".
+                newpath = Path.Combine(Path.GetDirectoryName(path), name + ext);
             }
 
             return newpath;
