@@ -24,5 +24,14 @@ namespace Eldalin.Core.Utils
             }
             return useRest ? string.Join(" ", parts) : parts[0];
         }
+
+        /// <summary>
+        /// Gives a duration as a clock, "hh:mm:ss", with whole days leading as "d." from 24 hours
+        /// on, e.g. 2820000 ms gives "00:47:00" and 90061000 ms gives "1.01:01:01".
+        /// </summary>
+        public static string GetClockStringFromMiliseconds(this long ms)
+        {
+            return TimeSpan.FromMilliseconds(ms).ToString(ms < 86400000 ? @"hh\:mm\:ss" : @"d\.hh\:mm\:ss");
+        }
     }
 }

@@ -47,6 +47,11 @@ namespace Eldalin.Management.ManagementService.Mails.Messages.PeriodicReport
 
         public int FailureTaskAmount { get; set; }
 
+        /// <summary>
+        /// Tasks that have finished, in any state.
+        /// </summary>
+        public int CompletedTaskAmount => SuccessTaskAmount + WarningTaskAmount + FailureTaskAmount;
+
         public TaskPackageDetails TaskDetails { get; set; }
 
         public PlanDetails PlanDetails { get; set; }

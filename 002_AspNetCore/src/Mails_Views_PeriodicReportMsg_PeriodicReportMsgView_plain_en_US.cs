@@ -144,14 +144,14 @@ using Eldalin.Core.Utils;
 #line 23 "/Mails/Views/PeriodicReportMsg/PeriodicReportMsgView-plain_en-US.cshtml"
            // Whole days lead as "d." from 24 hours on: 90,061,000 ms (1 day, 1 h, 1 min, 1 s)
            // renders as "1.01:01:01", and 3,600,000 ms as "01:00:00".
-           Write(TimeSpan.FromMilliseconds(entry.Duration).ToString(entry.Duration < 86400000 ? @"hh\:mm\:ss" : @"d\.hh\:mm\:ss"));
+           Write(TimeUtil.GetClockStringFromMiliseconds(entry.Duration));
 
 #line default
 #line hidden
                 WriteLiteral("\n");
                 WriteLiteral("Status: ");
 #line 24 "/Mails/Views/PeriodicReportMsg/PeriodicReportMsgView-plain_en-US.cshtml"
-           Write(entry.SuccessTaskAmount + entry.WarningTaskAmount + entry.FailureTaskAmount);
+           Write(entry.CompletedTaskAmount);
 
 #line default
 #line hidden
@@ -243,14 +243,14 @@ using Eldalin.Core.Utils;
                 WriteLiteral("\n");
                 WriteLiteral("Duration: ");
 #line 38 "/Mails/Views/PeriodicReportMsg/PeriodicReportMsgView-plain_en-US.cshtml"
-           Write(TimeSpan.FromMilliseconds(entry.Duration).ToString(entry.Duration < 86400000 ? @"hh\:mm\:ss" : @"d\.hh\:mm\:ss"));
+           Write(TimeUtil.GetClockStringFromMiliseconds(entry.Duration));
 
 #line default
 #line hidden
                 WriteLiteral("\n");
                 WriteLiteral("Status: ");
 #line 39 "/Mails/Views/PeriodicReportMsg/PeriodicReportMsgView-plain_en-US.cshtml"
-           Write(entry.SuccessTaskAmount + entry.WarningTaskAmount + entry.FailureTaskAmount);
+           Write(entry.CompletedTaskAmount);
 
 #line default
 #line hidden
@@ -339,7 +339,7 @@ using Eldalin.Core.Utils;
                 WriteLiteral("\n");
                 WriteLiteral("Duration: ");
 #line 54 "/Mails/Views/PeriodicReportMsg/PeriodicReportMsgView-plain_en-US.cshtml"
-           Write(TimeSpan.FromMilliseconds(entry.Duration).ToString(entry.Duration < 86400000 ? @"hh\:mm\:ss" : @"d\.hh\:mm\:ss"));
+           Write(TimeUtil.GetClockStringFromMiliseconds(entry.Duration));
 
 #line default
 #line hidden
@@ -366,7 +366,7 @@ using Eldalin.Core.Utils;
 #line hidden
                 WriteLiteral("\nStatus: ");
 #line 59 "/Mails/Views/PeriodicReportMsg/PeriodicReportMsgView-plain_en-US.cshtml"
-                       Write(entry.SuccessTaskAmount + entry.WarningTaskAmount + entry.FailureTaskAmount);
+                       Write(entry.CompletedTaskAmount);
 
 #line default
 #line hidden
@@ -440,7 +440,7 @@ using Eldalin.Core.Utils;
                 WriteLiteral("\n");
                 WriteLiteral("Duration: ");
 #line 71 "/Mails/Views/PeriodicReportMsg/PeriodicReportMsgView-plain_en-US.cshtml"
-           Write(TimeSpan.FromMilliseconds(entry.Duration).ToString(entry.Duration < 86400000 ? @"hh\:mm\:ss" : @"d\.hh\:mm\:ss"));
+           Write(TimeUtil.GetClockStringFromMiliseconds(entry.Duration));
 
 #line default
 #line hidden
@@ -449,7 +449,7 @@ using Eldalin.Core.Utils;
                 // Status in running restore entries.
                 WriteLiteral("\nStatus: ");
 #line 72 "/Mails/Views/PeriodicReportMsg/PeriodicReportMsgView-plain_en-US.cshtml"
-           Write(entry.SuccessTaskAmount + entry.WarningTaskAmount + entry.FailureTaskAmount);
+           Write(entry.CompletedTaskAmount);
 
 #line default
 #line hidden

@@ -127,14 +127,14 @@ Write(DateTimeOffset.FromUnixTimeMilliseconds(item.StartTime).DateTime.ToString(
 #line 28 "/Mails/Views/PeriodicReportMsg/PeriodicReportMsgView-plain_pl-PL.cshtml"
 // Whole days lead as "d." from 24 hours on. For example, 90 000 000 ms is 25 h and prints as
 // 1.01:00:00. Durations are milliseconds, the same unit as the timestamps.
-Write(TimeSpan.FromMilliseconds(item.Duration).ToString(item.Duration < 86400000 ? @"hh\:mm\:ss" : @"d\.hh\:mm\:ss"));
+Write(TimeUtil.GetClockStringFromMiliseconds(item.Duration));
 
 #line default
 #line hidden
                 WriteLiteral("\n");
                 WriteLiteral("Status: ");
 #line 29 "/Mails/Views/PeriodicReportMsg/PeriodicReportMsgView-plain_pl-PL.cshtml"
-Write(item.SuccessTaskAmount + item.WarningTaskAmount + item.FailureTaskAmount);
+Write(item.CompletedTaskAmount);
 
 #line default
 #line hidden
@@ -224,14 +224,14 @@ Write(DateTimeOffset.FromUnixTimeMilliseconds(item.StartTime).DateTime.ToString(
                 WriteLiteral("\n");
                 WriteLiteral("Czas trwania: ");
 #line 46 "/Mails/Views/PeriodicReportMsg/PeriodicReportMsgView-plain_pl-PL.cshtml"
-Write(TimeSpan.FromMilliseconds(item.Duration).ToString(item.Duration < 86400000 ? @"hh\:mm\:ss" : @"d\.hh\:mm\:ss"));
+Write(TimeUtil.GetClockStringFromMiliseconds(item.Duration));
 
 #line default
 #line hidden
                 WriteLiteral("\n");
                 WriteLiteral("Status: ");
 #line 47 "/Mails/Views/PeriodicReportMsg/PeriodicReportMsgView-plain_pl-PL.cshtml"
-Write(item.SuccessTaskAmount + item.WarningTaskAmount + item.FailureTaskAmount);
+Write(item.CompletedTaskAmount);
 
 #line default
 #line hidden
@@ -317,7 +317,7 @@ Write(DateTimeOffset.FromUnixTimeMilliseconds(item.StartTime).DateTime.ToString(
                 WriteLiteral("\n");
                 WriteLiteral("Czas trwania: ");
 #line 65 "/Mails/Views/PeriodicReportMsg/PeriodicReportMsgView-plain_pl-PL.cshtml"
-Write(TimeSpan.FromMilliseconds(item.Duration).ToString(item.Duration < 86400000 ? @"hh\:mm\:ss" : @"d\.hh\:mm\:ss"));
+Write(TimeUtil.GetClockStringFromMiliseconds(item.Duration));
 
 #line default
 #line hidden
@@ -345,7 +345,7 @@ Write(DateTimeOffset.FromUnixTimeMilliseconds(item.PlanDetails.LastCompletionDat
                 // whether or not the completion-date line was written.
                 WriteLiteral("\nStatus: ");
 #line 69 "/Mails/Views/PeriodicReportMsg/PeriodicReportMsgView-plain_pl-PL.cshtml"
-Write(item.SuccessTaskAmount + item.WarningTaskAmount + item.FailureTaskAmount);
+Write(item.CompletedTaskAmount);
 
 #line default
 #line hidden
@@ -419,14 +419,14 @@ Write(DateTimeOffset.FromUnixTimeMilliseconds(item.StartTime).DateTime.ToString(
                 WriteLiteral("\n");
                 WriteLiteral("Czas trwania: ");
 #line 83 "/Mails/Views/PeriodicReportMsg/PeriodicReportMsgView-plain_pl-PL.cshtml"
-Write(TimeSpan.FromMilliseconds(item.Duration).ToString(item.Duration < 86400000 ? @"hh\:mm\:ss" : @"d\.hh\:mm\:ss"));
+Write(TimeUtil.GetClockStringFromMiliseconds(item.Duration));
 
 #line default
 #line hidden
                 WriteLiteral("\n");
                 WriteLiteral("\nStatus: ");
 #line 84 "/Mails/Views/PeriodicReportMsg/PeriodicReportMsgView-plain_pl-PL.cshtml"
-Write(item.SuccessTaskAmount + item.WarningTaskAmount + item.FailureTaskAmount);
+Write(item.CompletedTaskAmount);
 
 #line default
 #line hidden
