@@ -5,8 +5,6 @@ using System.Net;
 
 using ISCSI.Server;
 
-using EldalinUtilsVLib = FenvoTra.Utils.Value;
-
 using FenvoTra.Common;
 
 namespace FenvoTra.ISCSI {

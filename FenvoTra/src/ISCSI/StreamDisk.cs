@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 
-using EldalinUtilsVLib = FenvoTra.Utils.Value;
-
 using FenvoTra.Common;
 using FenvoTra.IO.Tools;
 

@@ -13,8 +13,6 @@ using FenvoTra.IO.Tools;
 using FenvoTra.Registry;
 using FenvoTra.Utils;
 
-using EldalinUtilsVLib = FenvoTra.Utils.Value;
-
 namespace FenvoTra.Raw.Tools {
     /// <summary>
     /// Raw tools
@@ -103,7 +101,7 @@ namespace FenvoTra.Raw.Tools {
                 int read;
                 // A short read means the stream ended early. It is reported as an IOException so
                 // that a partial footer is never validated.
-                if ((read = StreamTool.ReadBlock(content, footer, EldalinUtilsVLib.Zero, FOOTER_SIZE)) < FOOTER_SIZE) {
+                if ((read = StreamTool.ReadBlock(content, footer, Value.Zero, FOOTER_SIZE)) < FOOTER_SIZE) {
                     throw new IOException("VHD footer less bytes read than expected: " + read + " of " + FOOTER_SIZE);
                 }
                 Exception exception;
@@ -130,8 +128,8 @@ namespace FenvoTra.Raw.Tools {
             // An empty stream is rejected here; the header size itself comes from the stream in
             // the next step.
             long length = content.Length;
-            if (length < EldalinUtilsVLib.One) {
-                throw new ArgumentException("Content stream < " + EldalinUtilsVLib.One + ": " + length);
+            if (length < Value.One) {
+                throw new ArgumentException("Content stream < " + Value.One + ": " + length);
             }
             long position = content.Position;
             try {
@@ -141,9 +139,9 @@ namespace FenvoTra.Raw.Tools {
                 byte[] header = new byte[size];
                 // The header is at the start of the stream, unlike the VHD footer, so reading
                 // always begins at offset zero.
-                content.Position = EldalinUtilsVLib.Zero;
+                content.Position = Value.Zero;
                 int read;
-                if ((read = StreamTool.ReadBlock(content, header, EldalinUtilsVLib.Zero, size)) < size) {
+                if ((read = StreamTool.ReadBlock(content, header, Value.Zero, size)) < size) {
                     throw new IOException("VHDX header less bytes read than expected: " + read + " of " + size);
                 }
                 Exception exception;
@@ -203,7 +201,7 @@ namespace FenvoTra.Raw.Tools {
             }
             long length = content.Length;
             // A raw disk has its data at offset zero and spans the whole stream length.
-            return CreateVmdkDescription(contentName, length, EldalinUtilsVLib.Zero, diskAdapterType);
+            return CreateVmdkDescription(contentName, length, Value.Zero, diskAdapterType);
         }
 
         /// <summary>
@@ -221,7 +219,7 @@ namespace FenvoTra.Raw.Tools {
             // padding are not counted as disk data. The data starts at offset zero because a VHD
             // keeps its metadata at the end.
             long length = GetRawSizeFromVhdFooter(GetVhdFooter(content));
-            return CreateVmdkDescription(contentName, length, EldalinUtilsVLib.Zero, diskAdapterType);
+            return CreateVmdkDescription(contentName, length, Value.Zero, diskAdapterType);
         }
 
         /// <summary>
@@ -277,7 +275,7 @@ namespace FenvoTra.Raw.Tools {
             // Padding is added only when the library asks for a positive amount. The estimate then
             // equals the length of the stream GetVhdStream builds. Example: for 1000 bytes of
             // content, 24 bytes of padding and a 512-byte footer, the estimate is 1536.
-            if (appendToContent > EldalinUtilsVLib.Zero) {
+            if (appendToContent > Value.Zero) {
                 size += appendToContent;
             }
             size += vhdFooter.Length;
@@ -298,7 +296,7 @@ namespace FenvoTra.Raw.Tools {
             // This mirrors the VHD estimate, but the header goes in front of the data instead of
             // after it. The total is content length plus padding plus header length.
             byte[] vhdxHeader = CreateVhdxHeader(size, out appendToContent);
-            if (appendToContent > EldalinUtilsVLib.Zero) {
+            if (appendToContent > Value.Zero) {
                 size += appendToContent;
             }
             size += vhdxHeader.Length;
@@ -323,7 +321,7 @@ namespace FenvoTra.Raw.Tools {
             // Ownership.None leaves the caller's content stream open when the concatenated stream
             // is disposed. The in-memory padding and footer are disposed with it.
             streams.Add(SparseStream.FromStream(content, Ownership.None));
-            if (appendToContent > EldalinUtilsVLib.Zero) {
+            if (appendToContent > Value.Zero) {
                 byte[] paddingContent = new byte[appendToContent];
                 streams.Add(SparseStream.FromStream(new MemoryStream(paddingContent), Ownership.Dispose));
             }
@@ -347,7 +345,7 @@ namespace FenvoTra.Raw.Tools {
             // the reverse of the VHD layout.
             streams.Add(SparseStream.FromStream(new MemoryStream(vhdxHeader), Ownership.Dispose));
             streams.Add(SparseStream.FromStream(content, Ownership.None));
-            if (appendToContent > EldalinUtilsVLib.Zero) {
+            if (appendToContent > Value.Zero) {
                 byte[] paddingContent = new byte[appendToContent];
                 streams.Add(SparseStream.FromStream(new MemoryStream(paddingContent), Ownership.Dispose));
             }
@@ -366,7 +364,7 @@ namespace FenvoTra.Raw.Tools {
             long rawSize = GetRawSizeFromVhdFooter(GetVhdFooter(content));
             // The raw view covers offset zero through rawSize, so the padding and footer after the
             // data are hidden. The caller's stream is not disposed with the view.
-            return new SubStream(content, Ownership.None, EldalinUtilsVLib.Zero, rawSize);
+            return new SubStream(content, Ownership.None, Value.Zero, rawSize);
         }
 
         /// <summary>
@@ -426,11 +424,11 @@ namespace FenvoTra.Raw.Tools {
                 // The padding and footer are appended at the current end of the stream, so the
                 // stream must be writable and able to grow.
                 content.Position = length;
-                if (appendToContent > EldalinUtilsVLib.Zero) {
+                if (appendToContent > Value.Zero) {
                     byte[] paddingContent = new byte[appendToContent];
-                    content.Write(paddingContent, EldalinUtilsVLib.Zero, paddingContent.Length);
+                    content.Write(paddingContent, Value.Zero, paddingContent.Length);
                 }
-                content.Write(vhdFooter, EldalinUtilsVLib.Zero, vhdFooter.Length);
+                content.Write(vhdFooter, Value.Zero, vhdFooter.Length);
             } finally {
                 content.Position = position;
             }
@@ -449,19 +447,19 @@ namespace FenvoTra.Raw.Tools {
                 long length = content.Length;
                 long appendToContent;
                 byte[] vhdxHeader = RawTool.CreateVhdxHeader(length, out appendToContent);
-                if (appendToContent > EldalinUtilsVLib.Zero) {
+                if (appendToContent > Value.Zero) {
                     byte[] paddingContent = new byte[appendToContent];
                     // The padding goes at the end first, then the existing data is moved up by the
                     // header length so the header can be written at offset zero.
                     content.Position = length;
-                    content.Write(paddingContent, EldalinUtilsVLib.Zero, paddingContent.Length);
+                    content.Write(paddingContent, Value.Zero, paddingContent.Length);
                 }
-                content.Position = EldalinUtilsVLib.Zero;
+                content.Position = Value.Zero;
                 // ReadAndMove is expected to shift the content forward by the header length. The
                 // header written next relies on that, or it would overwrite the start of the data.
                 StreamTool.ReadAndMove(content, vhdxHeader.Length);
-                content.Position = EldalinUtilsVLib.Zero;
-                content.Write(vhdxHeader, EldalinUtilsVLib.Zero, vhdxHeader.Length);
+                content.Position = Value.Zero;
+                content.Write(vhdxHeader, Value.Zero, vhdxHeader.Length);
             } finally {
                 content.Position = position;
             }
@@ -506,13 +504,13 @@ namespace FenvoTra.Raw.Tools {
                 if (vhdContent.Length > length) {
                     vhdContent.SetLength(length);
                 }
-                content.Position = EldalinUtilsVLib.Zero;
-                vhdContent.Position = EldalinUtilsVLib.Zero;
+                content.Position = Value.Zero;
+                vhdContent.Position = Value.Zero;
                 using (Stream vhdStream = GetVhdStream(content)) {
-                    // EldalinUtilsVLib.Invalid is passed as the length, apparently to copy the
+                    // Value.Invalid is passed as the length, apparently to copy the
                     // whole virtual stream. Disposing the VHD stream leaves the content open
                     // because it was wrapped with Ownership.None.
-                    StreamTool.ReadAndWrite(vhdStream, EldalinUtilsVLib.Invalid, null, vhdContent);
+                    StreamTool.ReadAndWrite(vhdStream, Value.Invalid, null, vhdContent);
                 }
             } finally {
                 content.Position = position;
@@ -537,10 +535,10 @@ namespace FenvoTra.Raw.Tools {
                 if (vhdxContent.Length > length) {
                     vhdxContent.SetLength(length);
                 }
-                content.Position = EldalinUtilsVLib.Zero;
-                vhdxContent.Position = EldalinUtilsVLib.Zero;
+                content.Position = Value.Zero;
+                vhdxContent.Position = Value.Zero;
                 using (Stream vhdxStream = GetVhdxStream(content)) {
-                    StreamTool.ReadAndWrite(vhdxStream, EldalinUtilsVLib.Invalid, null, vhdxContent);
+                    StreamTool.ReadAndWrite(vhdxStream, Value.Invalid, null, vhdxContent);
                 }
             } finally {
                 content.Position = position;
@@ -567,8 +565,8 @@ namespace FenvoTra.Raw.Tools {
                 if (content.Length > rawSize) {
                     content.SetLength(rawSize);
                 }
-                vhdContent.Position = EldalinUtilsVLib.Zero;
-                content.Position = EldalinUtilsVLib.Zero;
+                vhdContent.Position = Value.Zero;
+                content.Position = Value.Zero;
                 StreamTool.ReadAndWrite(vhdContent, rawSize, null, content);
             } finally {
                 vhdContent.Position = position;
@@ -590,7 +588,7 @@ namespace FenvoTra.Raw.Tools {
             long position = vhdxContent.Position;
             try {
                 DiscUtils.Vhdx.DiskImageFileInfo info = new DiscUtils.Vhdx.DiskImageFile(vhdxContent).Information;
-                long offset = EldalinUtilsVLib.Zero;
+                long offset = Value.Zero;
                 long size = info.DiskSize;
                 // The data offset is taken as the end of the last region listed in the region
                 // table. This depends on the order of the table.
@@ -603,7 +601,7 @@ namespace FenvoTra.Raw.Tools {
                 // The copy starts at the offset computed from the region table and copies exactly
                 // DiskSize bytes.
                 vhdxContent.Position = offset;
-                content.Position = EldalinUtilsVLib.Zero;
+                content.Position = Value.Zero;
                 StreamTool.ReadAndWrite(vhdxContent, size, null, content);
             } finally {
                 vhdxContent.Position = position;
