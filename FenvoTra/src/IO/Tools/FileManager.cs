@@ -24,7 +24,7 @@ namespace FenvoTra.IO.Tools
         /// <summary>
         /// Lower bound used in the argument checks for offset and length.
         /// </summary>
-        private static readonly int ZERO = (int)0;
+        private static readonly int ZERO = 0;
 
         #endregion
 
@@ -279,12 +279,11 @@ namespace FenvoTra.IO.Tools
                 ext = "." + ext;
             }
 
-            // The value is true for rooted paths.
-            bool isRelative = Path.IsPathRooted(path);
+            bool isRooted = Path.IsPathRooted(path);
             String newpath;
             String name = Path.GetFileNameWithoutExtension(path);
 
-            if (isRelative)
+            if (isRooted)
             {
                 String folder = Path.GetDirectoryName(path);
                 char slash = Path.DirectorySeparatorChar;
