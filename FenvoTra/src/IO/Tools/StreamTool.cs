@@ -125,17 +125,17 @@ namespace FenvoTra.IO.Tools
                 buff = buffer;
             }
 
-            long bytesToRead2;
+            long bytesLeft;
             int readed;
             long transferred = Value.Zero;
 
             // Each pass reads at most the smaller of the buffer length and the remaining count.
             // Example: 100000 bytes with a 65536-byte buffer reads 65536, then 34464.
-            while ((bytesToRead2
+            while ((bytesLeft
                 = bytesToRead == Value.Invalid
                     ? long.MaxValue /* Greater than buffer length probably */
                     : bytesToRead - transferred) > Value.Zero
-                    && (readed = reader.Read(buff, Value.Zero, bufferLength < bytesToRead2 ? bufferLength : (int)bytesToRead2)) >= Value.One)
+                    && (readed = reader.Read(buff, Value.Zero, bufferLength < bytesLeft ? bufferLength : (int)bytesLeft)) >= Value.One)
             {
                 // A null writer still reads and counts the bytes, so the data is only skipped.
                 if (writer != null)
