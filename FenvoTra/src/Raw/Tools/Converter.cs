@@ -33,22 +33,22 @@ namespace FenvoTra.Raw.Tools
             if (string.IsNullOrEmpty(vhdPath))
                 vhdPath = FileManager.GetPathWithExtension(rawPath, ".vhd");
 
-            bool vhdWasThere = true;
+            bool renameFile = true;
 
             // When both paths name the same file there is nothing to rename. The call is forced
-            // into in-place mode, and vhdWasThere is cleared so the file is neither moved before
+            // into in-place mode, and renameFile is cleared so the file is neither moved before
             // converting nor moved back after a failure.
             if (rawPath.Equals(vhdPath))
             {
                 inPlace = true;
-                vhdWasThere = false;
+                renameFile = false;
             }
 
             if (inPlace)
             {
                 // The RAW file is renamed to the VHD name first. The conversion below then grows
                 // that same file under its final name, and no second copy is made.
-                if (vhdWasThere)
+                if (renameFile)
                     FileManager.MovePath(rawPath, vhdPath); //move image so the following stream function can found it
 
                 try
@@ -77,7 +77,7 @@ namespace FenvoTra.Raw.Tools
                     // On failure the file takes back its RAW name, but only if it was renamed
                     // above. When the paths were equal, no rename happened and none is undone.
                     // The failure then reaches the caller.
-                    if (vhdWasThere)
+                    if (renameFile)
                         FileManager.MovePath(vhdPath, rawPath); //reset image path failed operation
                     throw;
                 }
@@ -130,21 +130,21 @@ namespace FenvoTra.Raw.Tools
             if (string.IsNullOrEmpty(rawPath))
                 rawPath = FileManager.GetPathWithExtension(vhdPath, ".raw");
 
-            bool rawWasThere = true;
+            bool renameFile = true;
 
             // When both paths name the same file, the call is forced into in-place mode and
             // nothing is renamed before or after the conversion.
             if (vhdPath.Equals(rawPath))
             {
                 inPlace = true;
-                rawWasThere = false;
+                renameFile = false;
             }
 
             if (inPlace)
             {
                 // The VHD file is renamed to the RAW name first so the conversion below works on
                 // the file under its final name.
-                if (rawWasThere)
+                if (renameFile)
                     FileManager.MovePath(vhdPath, rawPath); //move image so the following stream function can found it
 
                 try
@@ -160,7 +160,7 @@ namespace FenvoTra.Raw.Tools
                 {
                     // On failure the file takes back its VHD name, but only if it was renamed
                     // above. The failure then reaches the caller.
-                    if (rawWasThere)
+                    if (renameFile)
                         FileManager.MovePath(rawPath, vhdPath); //reset image path failed operation
                     throw;
                 }
@@ -213,21 +213,21 @@ namespace FenvoTra.Raw.Tools
             if (string.IsNullOrEmpty(vhdxPath))
                 vhdxPath = FileManager.GetPathWithExtension(rawPath, ".vhdx");
 
-            bool vhdxWasThere = true;
+            bool renameFile = true;
 
             // When both paths name the same file, the call is forced into in-place mode and the
             // rename and its rollback are skipped.
             if (rawPath.Equals(vhdxPath))
             {
                 inPlace = true;
-                vhdxWasThere = false;
+                renameFile = false;
             }
 
             if (inPlace)
             {
                 // The RAW file is renamed to the VHDX name first so the conversion below works on
                 // the file under its final name.
-                if (vhdxWasThere)
+                if (renameFile)
                     FileManager.MovePath(rawPath, vhdxPath); //move image so the following stream function can found it
 
                 try
@@ -252,7 +252,7 @@ namespace FenvoTra.Raw.Tools
                 {
                     // On failure the file takes back its RAW name, but only if it was renamed
                     // above. The failure then reaches the caller.
-                    if (vhdxWasThere)
+                    if (renameFile)
                         FenvoTra.IO.Tools.FileManager.MovePath(vhdxPath, rawPath); //reset image path failed operation
                     throw;
                 }
