@@ -123,9 +123,9 @@ namespace GallaVio.Extensions
                 bodyStream.Position = 0;
             }
 
-            using (HMACSHA256 hmaCSha256 = new HMACSHA256(keyBytes))
+            using (HMACSHA256 hmacSha256 = new HMACSHA256(keyBytes))
             {
-                return Convert.ToBase64String(hmaCSha256.ComputeHash(Encoding.UTF8.GetBytes(method + path + queryString + requestBody)));
+                return Convert.ToBase64String(hmacSha256.ComputeHash(Encoding.UTF8.GetBytes(method + path + queryString + requestBody)));
             }
         }
     }
