@@ -380,7 +380,7 @@ namespace FenvoTra.IO
                 count = (int)(_size - position);
             }
 
-            long startBlockNumber = (long)(position / _blockSize);
+            long startBlockNumber = position / _blockSize;
             // Example: position 500, count 100, 512-byte blocks gives start block 0 and ceil(600 /
             // 512) - 0 = 2 blocks.
             long countBlockNumbers = getBlocksCount(position + count, _blockSize) - startBlockNumber;
@@ -430,7 +430,7 @@ namespace FenvoTra.IO
         {
             long position = Position;
 
-            long startBlockNumber = (long)(position / _blockSize);
+            long startBlockNumber = position / _blockSize;
 
             // Same block arithmetic as Read, but with no clamp to the source length.
             long countBlockNumbers = getBlocksCount(position + count, _blockSize) - startBlockNumber;

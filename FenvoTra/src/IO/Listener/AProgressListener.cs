@@ -80,7 +80,7 @@ namespace FenvoTra.IO.Listener
 
                 // Example: 250 of 1000 bytes gives 25. An empty transfer reports 100 as in Size, and
                 // a count past Size or a negative Size stays within 0 - 100.
-                percent = (byte)(size == Value.Zero ? 100 : System.Math.Max(0, System.Math.Min(100, ((float)transferred / (float)size) * 100)));
+                percent = (byte)(size == Value.Zero ? 100 : System.Math.Max(0, System.Math.Min(100, ((float)transferred / size) * 100)));
 
                 Updated(transferred, size, percent);
             }

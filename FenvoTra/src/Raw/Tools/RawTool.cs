@@ -184,8 +184,7 @@ namespace FenvoTra.Raw.Tools {
         public static byte[] CreateVmdkDescription(string contentName, long contentSize, long contentOffset, string diskAdapterType) {
             // An unknown or empty adapter string ends up as IDE, because getDiskAdapterType falls
             // back to it.
-            DiskAdapterType nDiskAdapterType = getVmdkDiskAdapterType(getDiskAdapterType(diskAdapterType));
-            return DiscUtils.Vmdk.Utils.CreateDescriptionForRawContent(contentName, contentSize, contentOffset, nDiskAdapterType);
+            return DiscUtils.Vmdk.Utils.CreateDescriptionForRawContent(contentName, contentSize, contentOffset, getVmdkDiskAdapterType(getDiskAdapterType(diskAdapterType)));
         }
 
         /// <summary>
