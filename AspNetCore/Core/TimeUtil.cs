@@ -31,7 +31,7 @@ namespace Eldalin.Core.Utils
         /// </summary>
         public static string GetClockStringFromMiliseconds(this long ms)
         {
-            return TimeSpan.FromMilliseconds(ms).ToString(ms < 86400000 ? @"hh\:mm\:ss" : @"d\.hh\:mm\:ss");
+            return TimeSpan.FromMilliseconds(ms).ToString(ms < TimeSpan.MillisecondsPerDay ? @"hh\:mm\:ss" : @"d\.hh\:mm\:ss");
         }
     }
 }

@@ -31,9 +31,8 @@ namespace FenvoTra.IO.Listener
         public ATimeProgressListener(long size, long interval)
             : base(size)
         {
-            // Stored in DateTime ticks of 100 ns, so 1 ms equals 10000 ticks. Example: 500 ms
-            // becomes 5000000.
-            this.interval = 10000 * interval;
+            // Stored in DateTime ticks of 100 ns. Example: 500 ms becomes 5000000.
+            this.interval = TimeSpan.TicksPerMillisecond * interval;
         }
 
         /// <summary>
@@ -43,7 +42,7 @@ namespace FenvoTra.IO.Listener
         {
             get
             {
-                return this.interval / 10000;
+                return this.interval / TimeSpan.TicksPerMillisecond;
             }
         }
         #endregion Public Members
