@@ -120,8 +120,8 @@ namespace FenvoTra.ISCSI {
 
         private void stop() {
             Guard.IsTrue(_server != null);
-            // Execute.All appears to run every step even when an earlier one fails, so _server is
-            // cleared and the listener stopped after target errors.
+            // Execute.All runs every step even when an earlier one fails, so _server is cleared and
+            // the listener stopped after target errors.
             Execute.All(
                     () => {
                         if (_disks != null) {

@@ -506,9 +506,8 @@ namespace FenvoTra.Raw.Tools {
                 content.Position = Value.Zero;
                 vhdContent.Position = Value.Zero;
                 using (Stream vhdStream = GetVhdStream(content)) {
-                    // Value.Invalid is passed as the length, apparently to copy the
-                    // whole virtual stream. Disposing the VHD stream leaves the content open
-                    // because it was wrapped with Ownership.None.
+                    // Value.Invalid as the length copies the whole virtual stream. Disposing the
+                    // VHD stream leaves the content open because it was wrapped with Ownership.None.
                     StreamTool.ReadAndWrite(vhdStream, Value.Invalid, null, vhdContent);
                 }
             } finally {
